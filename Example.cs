@@ -14,13 +14,13 @@ public static class Example
 
     public static int Main(string[] args)
     {
-        var type = args.Length > 0 ? typeof(Example).Assembly.GetType(args[0]) : null;
-        if (type == null || !type.IsSubclassOf(typeof(MonoBehaviour)))
+        var screen = args.Length > 0 ? Load(args[0]) : null;
+        if (screen == null)
         {
             Console.Error.WriteLine("usage: dotnet run -- SCRIPT [BUTTON|SECONDS]...  (SCRIPT is a screen's class name, such as ger_choose)");
             return 1;
         }
-        var screen = Load(args[0]);
+        var type = screen.GetType();
         PlayerLoop.Run(1);
         foreach (var arg in args.Skip(1))
         {
@@ -50,12 +50,13 @@ public static class Example
 
     /// <summary>
     /// Replaces the screen loaded before with an active GameObject holding the script, whose public
-    /// fields are filled as a scene would fill them.
+    /// fields are filled as a scene would fill them; null when no screen has that name.
     /// </summary>
     public static MonoBehaviour Load(string script)
     {
-        PlayerLoop.Clear();
         var type = typeof(Example).Assembly.GetType(script);
+        if (type == null || !type.IsSubclassOf(typeof(MonoBehaviour))) return null;
+        PlayerLoop.Clear();
         var screen = (MonoBehaviour)new GameObject { name = script }.AddComponent(type);
         foreach (var field in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
         {
