@@ -157,9 +157,8 @@ yield return new WaitForSeconds(0.5f);
 	nametime4.text = team4.sprite.texture.name;
 	}
 	
-	// Tie blocks handle equal scores, which the strict checks above never match. Two tied teams
-	// can be written to the same slot, so one of them may leave its previous slot unchanged or
-	// empty.
+	// Tie blocks handle equal scores, which the strict checks above never match. Of tied teams,
+	// the earlier one takes the higher place.
 	if(score1 == score2){
 
 	if(score1 < score4 && score1 < score3){
@@ -172,6 +171,36 @@ yield return new WaitForSeconds(0.5f);
 	team1.sprite = flag[equipes1];
 	valor1.text = score1.ToString();
 	nametime1.text = team1.sprite.texture.name; 
+	}
+
+	// All four totals equal, as before any game is played: the teams stand in order.
+	if(score1 == score3 && score1 == score4){
+	team1.sprite = flag[equipes1];
+	valor1.text = score1.ToString();
+	nametime1.text = team1.sprite.texture.name;
+
+	team2.sprite = flag[equipes2];
+	valor2.text = score2.ToString();
+	nametime2.text = team2.sprite.texture.name;
+
+	team3.sprite = flag[equipes3];
+	valor3.text = score3.ToString();
+	nametime3.text = team3.sprite.texture.name;
+
+	team4.sprite = flag[equipes4];
+	valor4.text = score4.ToString();
+	nametime4.text = team4.sprite.texture.name;
+	}
+
+	// Between a higher and a lower team, team 1 is second and team 2 third.
+	if((score1 < score3 && score1 > score4) || (score1 > score3 && score1 < score4)){
+	team2.sprite = flag[equipes1];
+	valor2.text = score1.ToString();
+	nametime2.text = team2.sprite.texture.name;
+
+	team3.sprite = flag[equipes2];
+	valor3.text = score2.ToString();
+	nametime3.text = team3.sprite.texture.name;
 	}
 
 	}
@@ -197,6 +226,17 @@ yield return new WaitForSeconds(0.5f);
 	nametime1.text = team1.sprite.texture.name; 
 	}
 
+	// Between a higher and a lower team, team 1 is second and team 3 third.
+	if((score1 < score2 && score1 > score4) || (score1 > score2 && score1 < score4)){
+	team2.sprite = flag[equipes1];
+	valor2.text = score1.ToString();
+	nametime2.text = team2.sprite.texture.name;
+
+	team3.sprite = flag[equipes3];
+	valor3.text = score3.ToString();
+	nametime3.text = team3.sprite.texture.name;
+	}
+
 	}
 
 	if(score1 == score4){
@@ -211,6 +251,18 @@ yield return new WaitForSeconds(0.5f);
 	team1.sprite = flag[equipes1];
 	valor1.text = score1.ToString();
 	nametime1.text = team1.sprite.texture.name; 
+	}
+
+	// Below team 3 and above team 2, team 1 is second and team 4 third. The second score1 ==
+	// score4 block places them below a leading team 2.
+	if(score1 < score3 && score1 > score2){
+	team2.sprite = flag[equipes1];
+	valor2.text = score1.ToString();
+	nametime2.text = team2.sprite.texture.name;
+
+	team3.sprite = flag[equipes4];
+	valor3.text = score4.ToString();
+	nametime3.text = team3.sprite.texture.name;
 	}
 
 	}
@@ -265,11 +317,10 @@ yield return new WaitForSeconds(0.5f);
 	nametime4.text = team4.sprite.texture.name;
 	}
 	
-	// The inner score2 < score4 test can never hold once score2 == score4, so this branch only
-	// ever places team 2 first.
+	// Tied with team 4, team 2 is third at the bottom and first at the top.
 	if(score2 == score4){
 
-	if(score2 < score4 && score2 < score1){
+	if(score2 < score3 && score2 < score1){
 	team3.sprite = flag[equipes2];
 	valor3.text = score2.ToString();
 	nametime3.text = team3.sprite.texture.name;
@@ -281,12 +332,22 @@ yield return new WaitForSeconds(0.5f);
 	nametime1.text = team1.sprite.texture.name; 
 	}
 
+	// Between a higher and a lower team, team 2 is second and team 4 third.
+	if((score2 < score1 && score2 > score3) || (score2 > score1 && score2 < score3)){
+	team2.sprite = flag[equipes2];
+	valor2.text = score2.ToString();
+	nametime2.text = team2.sprite.texture.name;
+
+	team3.sprite = flag[equipes4];
+	valor3.text = score4.ToString();
+	nametime3.text = team3.sprite.texture.name;
 	}
-		// The inner score2 < score1 test can never hold once score2 == score1, so only the
-		// second-place branch can run.
+
+	}
+		// Tied with team 1, team 2 is fourth at the bottom and second at the top.
 		if(score2 == score1){
 
-	if(score2 < score4 && score2 < score1){
+	if(score2 < score4 && score2 < score3){
 	team4.sprite = flag[equipes2];
 	valor4.text = score2.ToString();
 	nametime4.text = team4.sprite.texture.name;
@@ -308,10 +369,21 @@ yield return new WaitForSeconds(0.5f);
 	nametime3.text = team3.sprite.texture.name;
 	}
 
-	if(score2 > score4 && score2 > score3){
+	if(score2 > score4 && score2 > score1){
+	team1.sprite = flag[equipes2];
+	valor1.text = score2.ToString();
+	nametime1.text = team1.sprite.texture.name;
+	}
+
+	// Between a higher and a lower team, team 2 is second and team 3 third.
+	if((score2 < score1 && score2 > score4) || (score2 > score1 && score2 < score4)){
 	team2.sprite = flag[equipes2];
 	valor2.text = score2.ToString();
-	nametime2.text = team2.sprite.texture.name; 
+	nametime2.text = team2.sprite.texture.name;
+
+	team3.sprite = flag[equipes3];
+	valor3.text = score3.ToString();
+	nametime3.text = team3.sprite.texture.name;
 	}
 
 	}
@@ -323,11 +395,19 @@ yield return new WaitForSeconds(0.5f);
 	valor2.text = score1.ToString();
 	nametime2.text = team2.sprite.texture.name; 
 
+	team3.sprite = flag[equipes2];
+	valor3.text = score2.ToString();
+	nametime3.text = team3.sprite.texture.name;
+
+	team4.sprite = flag[equipes3];
+	valor4.text = score3.ToString();
+	nametime4.text = team4.sprite.texture.name;
+
 	}
 
 
-	// This second score1 == score4 block runs after the first one and can move team 4 into third
-	// place.
+	// This second score1 == score4 block runs after the first one and, below a leading team 2,
+	// moves team 4 into third place.
 	if(score1 == score4){
 
 	if(score2 > score1 && score2 > score3){
@@ -336,7 +416,7 @@ yield return new WaitForSeconds(0.5f);
 	nametime2.text = team2.sprite.texture.name; 
 	}
 
-	if(score4 > score3){
+	if(score4 > score3 && score4 < score2){
 	team3.sprite = flag[equipes4];
 	valor3.text = score4.ToString();
 	nametime3.text = team3.sprite.texture.name;
@@ -349,6 +429,14 @@ yield return new WaitForSeconds(0.5f);
 	team2.sprite = flag[equipes1];
 	valor2.text = score1.ToString();
 	nametime2.text = team2.sprite.texture.name; 
+
+	team3.sprite = flag[equipes2];
+	valor3.text = score2.ToString();
+	nametime3.text = team3.sprite.texture.name;
+
+	team4.sprite = flag[equipes4];
+	valor4.text = score4.ToString();
+	nametime4.text = team4.sprite.texture.name;
 	}
 
 	// A three-way tie for the lead fills all four slots in fixed order: team 1, team 2, team 4 at
@@ -371,6 +459,77 @@ yield return new WaitForSeconds(0.5f);
 	valor3.text = score4.ToString();
 	nametime3.text = team3.sprite.texture.name; 
 	
+	}
+
+	// The other three-way ties fill their three places the same way, the earlier team first.
+	if(score1 == score2 && score1 == score3 && score1 > score4){
+	team1.sprite = flag[equipes1];
+	valor1.text = score1.ToString();
+	nametime1.text = team1.sprite.texture.name;
+
+	team2.sprite = flag[equipes2];
+	valor2.text = score2.ToString();
+	nametime2.text = team2.sprite.texture.name;
+
+	team3.sprite = flag[equipes3];
+	valor3.text = score3.ToString();
+	nametime3.text = team3.sprite.texture.name;
+	}
+
+	if(score1 == score3 && score1 == score4 && score1 > score2){
+	team1.sprite = flag[equipes1];
+	valor1.text = score1.ToString();
+	nametime1.text = team1.sprite.texture.name;
+
+	team2.sprite = flag[equipes3];
+	valor2.text = score3.ToString();
+	nametime2.text = team2.sprite.texture.name;
+
+	team3.sprite = flag[equipes4];
+	valor3.text = score4.ToString();
+	nametime3.text = team3.sprite.texture.name;
+	}
+
+	if(score1 == score3 && score1 == score4 && score1 < score2){
+	team2.sprite = flag[equipes1];
+	valor2.text = score1.ToString();
+	nametime2.text = team2.sprite.texture.name;
+
+	team3.sprite = flag[equipes3];
+	valor3.text = score3.ToString();
+	nametime3.text = team3.sprite.texture.name;
+
+	team4.sprite = flag[equipes4];
+	valor4.text = score4.ToString();
+	nametime4.text = team4.sprite.texture.name;
+	}
+
+	if(score2 == score3 && score2 == score4 && score2 > score1){
+	team1.sprite = flag[equipes2];
+	valor1.text = score2.ToString();
+	nametime1.text = team1.sprite.texture.name;
+
+	team2.sprite = flag[equipes3];
+	valor2.text = score3.ToString();
+	nametime2.text = team2.sprite.texture.name;
+
+	team3.sprite = flag[equipes4];
+	valor3.text = score4.ToString();
+	nametime3.text = team3.sprite.texture.name;
+	}
+
+	if(score2 == score3 && score2 == score4 && score2 < score1){
+	team2.sprite = flag[equipes2];
+	valor2.text = score2.ToString();
+	nametime2.text = team2.sprite.texture.name;
+
+	team3.sprite = flag[equipes3];
+	valor3.text = score3.ToString();
+	nametime3.text = team3.sprite.texture.name;
+
+	team4.sprite = flag[equipes4];
+	valor4.text = score4.ToString();
+	nametime4.text = team4.sprite.texture.name;
 	}
 
 	if(score3 > score2 && score3 > score1 && score3 > score4){
@@ -449,6 +608,17 @@ yield return new WaitForSeconds(0.5f);
 	team1.sprite = flag[equipes3];
 	valor1.text = score3.ToString();
 	nametime1.text = team1.sprite.texture.name; 
+	}
+
+	// Between a higher and a lower team, team 3 is second and team 4 third.
+	if(score3 == score4 && ((score3 < score1 && score3 > score2) || (score3 > score1 && score3 < score2))){
+	team2.sprite = flag[equipes3];
+	valor2.text = score3.ToString();
+	nametime2.text = team2.sprite.texture.name;
+
+	team3.sprite = flag[equipes4];
+	valor3.text = score4.ToString();
+	nametime3.text = team3.sprite.texture.name;
 	}
 
 
@@ -559,6 +729,10 @@ if(score4 > score2 && score4 > score3 && score4 > score1){
 	if(score4 == score3){
 
 	if(score4 < score2 && score4 < score1){
+	team3.sprite = flag[equipes3];
+	valor3.text = score3.ToString();
+	nametime3.text = team3.sprite.texture.name;
+
 	team4.sprite = flag[equipes4];
 	valor4.text = score4.ToString();
 	nametime4.text = team4.sprite.texture.name;

@@ -265,9 +265,18 @@ public class torneio2 : MonoBehaviour {
 
 		// The finalists are a pair with at least 5 points each. Checks run in order and a later
 		// match overwrites: with score2, score3 and score4 all at 5 or more, time_p1 = equipes3
-		// and time_p2 = equipes4.
+		// and time_p2 = equipes4. With fewer than two such teams, the two best totals meet, the
+		// earlier team winning a tie.
 		if (jogado1 == 2 && jogado2 == 2 && jogado3 == 2 && jogado4 == 2 && jogado5 == 2 && jogado6 == 2) 
 		{
+			int[] pontos = {score1, score2, score3, score4};
+			int[] equipes = {equipes1, equipes2, equipes3, equipes4};
+			int primeiro = 0;
+			for (int i = 1; i < 4; i++) { if (pontos[i] > pontos[primeiro]) primeiro = i; }
+			int segundo = primeiro == 0 ? 1 : 0;
+			for (int i = 0; i < 4; i++) { if (i != primeiro && pontos[i] > pontos[segundo]) segundo = i; }
+			PlayerPrefs.SetInt("time_p1",equipes[System.Math.Min(primeiro, segundo)]);
+			PlayerPrefs.SetInt("time_p2",equipes[System.Math.Max(primeiro, segundo)]);
 			if(score1 >=5 && score2 >=5){
 				PlayerPrefs.SetInt("time_p1",equipes1);
 				PlayerPrefs.SetInt("time_p2",equipes2);

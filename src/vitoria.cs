@@ -19,13 +19,11 @@ public class vitoria : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		// This shows the previous frame's flag name, since time_p1 is reread after the sprite is
-		// set.
-		equipe.text= myImage.mainTexture.name.ToString();
+		time_p1 = PlayerPrefs.GetInt("time_p1");
 
 		myImage.sprite = flag[time_p1];
 
-		time_p1 = PlayerPrefs.GetInt("time_p1");
+		equipe.text= myImage.mainTexture.name.ToString();
 	
 	}
 }

@@ -237,7 +237,7 @@ public class ScreenTests
     }
 
     [Fact]
-    public void Once_all_six_are_played_the_teams_with_5_points_or_more_go_to_the_final()
+    public void Once_all_six_are_played_the_teams_with_5_points_or_more_or_else_the_two_best_go_to_the_final()
     {
         var screen = Open<torneio2>(Enumerable.Range(1, 6).Select(n => ("jogado" + n, 2))
             .Concat(Enumerable.Range(1, 4).Select(n => ("team" + n, 20 + n)))
@@ -250,6 +250,9 @@ public class ScreenTests
         PlayerLoop.Run(1);
         Press(screen.confirmar);
         Assert.Equal("final2", Application.requestedLevel);
+        foreach (var (key, value) in new[] { ("score1", 3), ("score2", 4), ("score3", 7), ("score4", 4) }) PlayerPrefs.SetInt(key, value);
+        PlayerLoop.Run(1);
+        Assert.Equal((22, 23), (Saved("time_p1"), Saved("time_p2")));
     }
 
     [Fact]
@@ -302,21 +305,22 @@ public class ScreenTests
     [InlineData(0, 9, 4, 1)]
     [InlineData(1, 0, 9, 4)]
     [InlineData(4, 1, 0, 9)]
-    public void Distinct_totals_are_placed_first_to_last(params int[] totals)
+    [InlineData(2, 5, 5, 1)]
+    [InlineData(5, 2, 1, 5)]
+    [InlineData(5, 1, 3, 1)]
+    [InlineData(1, 1, 3, 5)]
+    [InlineData(5, 3, 1, 1)]
+    [InlineData(3, 4, 7, 4)]
+    [InlineData(3, 9, 3, 3)]
+    [InlineData(5, 5, 2, 5)]
+    [InlineData(0, 0, 0, 0)]
+    public void Totals_are_placed_first_to_last_the_earlier_of_tied_teams_first(params int[] totals)
     {
         var screen = Classification(totals);
         PlayerLoop.Run(1);
         var expected = Enumerable.Range(1, 4).OrderByDescending(n => totals[n - 1])
             .Select(n => $"flag{10 + n} {totals[n - 1]} flag{10 + n}");
         Assert.Equal(expected, Places(screen));
-    }
-
-    [Fact]
-    public void A_three_way_tie_for_the_lead_places_teams_1_2_and_4_before_team_3()
-    {
-        var screen = Classification(5, 5, 2, 5);
-        PlayerLoop.Run(1);
-        Assert.Equal(new[] { "flag11 5 flag11", "flag12 5 flag12", "flag14 5 flag14", "flag13 2 flag13" }, Places(screen));
     }
 
     // vitoria
